@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
 
 
@@ -153,6 +154,7 @@ namespace SoundForge
 		ReturnTemplate		= 0x1000,
 
 		AllowUnlockDialog	= 0x2000,
+		SaveNoCompilationCheck	= 0x4000,
 
 		WaitForDoneOrCancel = 0x8000,
 	}
@@ -175,6 +177,8 @@ namespace SoundForge
 		/// Combines 0x4000 and 0x8000 into 0xC000.
 		/// </summary>
 		PromptIfBusy		= FailIfBusy | WaitForDoneOrCancel,
+
+		SaveNoComplationCheck	= 0x0100,
 	}
 
 
@@ -189,6 +193,10 @@ namespace SoundForge
 		NotAvailable	= -1,
 		Success		= 0,
 		Cancel		= 1,
+
+		// Other names
+		Cancelled	= Cancel,
+		Error		= Fail,
 	}
 
 

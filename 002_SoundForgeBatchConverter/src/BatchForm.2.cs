@@ -5,8 +5,6 @@ using System.Resources;
 using System.Runtime;
 using System.Windows.Forms;
 using System.ComponentModel;
-using SoundForge.SCAWrapper;
-using SoundForge.Properties;
 using SoundForge;
 
 namespace SoundForge.BatchConverter

@@ -14,7 +14,6 @@ using System.IO;
 
 using Microsoft.Win32;
 
-using AudioStudio80.Script;
 
 
 namespace SoundForge.BatchConverter

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using AudioStudio80;
-using ScriptObj = SoundForge.BatchProcessing.DotNet.ScriptObj;
 
 namespace SoundForge.BatchConverter
 {

@@ -7,28 +7,6 @@ namespace SoundForge.BatchConverter
 	using SoundForge;
 	using System.IO;
 
-	/// <summary>
-	/// Wraps a renderer so the combo box shows its Name through ToString.
-	/// </summary>
-	class RenderWrapper
-	{
-		public RenderWrapper(ISfRenderer render)
-		{
-			renderObject = render;
-		}
-		public override string ToString()
-		{
-			return renderObject.Name;
-		}
-
-		public ISfRenderer RenderObject
-		{
-			get { return renderObject; }
-		}
-
-		private ISfRenderer renderObject;
-	}
-	
 	public class RenderOptionsForm : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.GroupBox grpFileFormat;
