@@ -367,6 +367,8 @@ namespace SoundForge.BatchConverter
 
 				progressBarStatus.Value = 0;
 				progressBarStatus.Enabled = false;
+				if (exitWhenDone)
+					this.Close();
 			}
 		}
 
@@ -845,6 +847,7 @@ namespace SoundForge.BatchConverter
 			
 			if (Script.Args.AsBool("Run"))
 			{
+				guiRunBatchJob(true);
 			}
 		}
 
