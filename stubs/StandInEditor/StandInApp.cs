@@ -20,7 +20,7 @@ namespace StandInEditor
 		public const int FileNotFound = unchecked((int)0x80070002);
 
 		// The key that BatchForm's help reads, as the editor's installer writes it.
-		private const string HelpKey = "SOFTWARE\\Sony Media Software\\Shared Information";
+		public const string HelpKey = "SOFTWARE\\Sony Media Software\\Shared Information";
 
 		private TextWriter output;
 		private StandInList effects = new StandInList();

@@ -110,6 +110,17 @@ namespace BatchConverter.Tests
 
 		public Dialogs()
 		{
+			Poll();
+		}
+
+		/// <summary>
+		/// Polls on a new timer, since a timer does not tick again while its own Tick runs, and
+		/// an answer may open another window.
+		/// </summary>
+		private void Poll()
+		{
+			timer.Stop();
+			timer = new Timer();
 			timer.Interval = 100;
 			timer.Tick += new EventHandler(Tick);
 			timer.Start();
@@ -148,6 +159,7 @@ namespace BatchConverter.Tests
 			}
 			if (null == f)
 				return;
+			Poll();
 			seen.Add(f);
 			Captions.Add(f.Text);
 			FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
