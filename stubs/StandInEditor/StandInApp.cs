@@ -6,6 +6,7 @@ using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
+using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using SoundForge;
@@ -34,7 +35,7 @@ namespace StandInEditor
 			output = outputIn;
 			effects.Add(new StandInEffect("Normalize", "{E0000001-0000-0000-0000-000000000000}", false, new string[] { "Peak -0.1 dB", "Peak -3 dB", "RMS -16 dB" }));
 			effects.Add(new StandInEffect("Volume", "{E0000002-0000-0000-0000-000000000000}", false, new string[] { "Half", "Double" }));
-			effects.Add(new StandInEffect("Invert", "{E0000003-0000-0000-0000-000000000000}", false, null));
+			effects.Add(new StandInEffect("Invert", "{E0000003-0000-0000-0000-000000000000}", false, new string[0]));
 			effects.Add(new StandInEffect("Noise Reduction", "{E0000004-0000-0000-0000-000000000000}", true, new string[] { "Light" }));
 			effects.Add(new StandInEffect("Insert Silence", "{E0000005-0000-0000-0000-000000000000}", false, new string[] { "One second" }));
 			renderers.Add(new StandInRenderer("Wave", "wav", "{F0000001-0000-0000-0000-000000000000}", false));
@@ -190,6 +191,22 @@ namespace StandInEditor
 	public class StandInList : ISfEffectList, ISfRendererList, ISfFileHostList, ISfPresetList
 	{
 		private ArrayList items = new ArrayList();
+
+		/// <summary>
+		/// Presets of owner with these names, whose settings bytes are the owner's and the
+		/// preset's names.
+		/// </summary>
+		public static StandInList Presets(object owner, string ownerName, string[] names)
+		{
+			StandInList list = new StandInList();
+			foreach (string name in names)
+			{
+				SfGenericPreset preset = new SfGenericPreset(name, owner);
+				preset.Bytes = Encoding.UTF8.GetBytes(ownerName + ": " + name);
+				list.Add(preset);
+			}
+			return list;
+		}
 
 		public void Add(object item)
 		{

@@ -1,7 +1,6 @@
 // Stand-in for the host editor: its effects and save formats, with presets and templates kept
 // in memory. Members that nothing calls throw NotImplementedException.
 using System;
-using System.Text;
 using SoundForge;
 
 namespace StandInEditor
@@ -11,7 +10,7 @@ namespace StandInEditor
 		private string name;
 		private string guid;
 		private bool isUpsell;
-		private StandInList presets = new StandInList();
+		private StandInList presets;
 
 		/// <summary>
 		/// An effect with no preset names has no settings.
@@ -21,15 +20,7 @@ namespace StandInEditor
 			name = nameIn;
 			guid = guidIn;
 			isUpsell = isUpsellIn;
-			if (null != presetNames)
-			{
-				foreach (string p in presetNames)
-				{
-					SfGenericPreset preset = new SfGenericPreset(p, this);
-					preset.Bytes = Encoding.UTF8.GetBytes(nameIn + ": " + p);
-					presets.Add(preset);
-				}
-			}
+			presets = StandInList.Presets(this, nameIn, presetNames);
 		}
 
 		public string Name { get { return name; } }
@@ -64,7 +55,7 @@ namespace StandInEditor
 		private string extension;
 		private string guid;
 		private bool isUpsell;
-		private StandInList templates = new StandInList();
+		private StandInList templates;
 
 		public StandInRenderer(string nameIn, string extensionIn, string guidIn, bool isUpsellIn)
 		{
@@ -72,12 +63,7 @@ namespace StandInEditor
 			extension = extensionIn;
 			guid = guidIn;
 			isUpsell = isUpsellIn;
-			foreach (string t in new string[] { "Default Template", "44,100 Hz, 16 Bit, Stereo", "22,050 Hz, 8 Bit, Mono" })
-			{
-				SfGenericPreset template = new SfGenericPreset(t, this);
-				template.Bytes = Encoding.UTF8.GetBytes(nameIn + ": " + t);
-				templates.Add(template);
-			}
+			templates = StandInList.Presets(this, nameIn, new string[] { "Default Template", "44,100 Hz, 16 Bit, Stereo", "22,050 Hz, 8 Bit, Mono" });
 		}
 
 		public string Name { get { return name; } }
