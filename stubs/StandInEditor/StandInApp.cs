@@ -4,12 +4,14 @@ using System;
 using System.Collections;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using SoundForge;
+using SoundForge.BatchConverter;
 
 namespace StandInEditor
 {
@@ -20,8 +22,10 @@ namespace StandInEditor
 		/// </summary>
 		public const int FileNotFound = unchecked((int)0x80070002);
 
-		// The key that BatchForm's help reads, as the editor's installer writes it.
-		public const string HelpKey = "SOFTWARE\\Sony Media Software\\Shared Information";
+		/// <summary>
+		/// The key that the script's Help reads its folder from.
+		/// </summary>
+		public static readonly string HelpKey = ScriptHelpKey();
 
 		private TextWriter output;
 		private StandInList effects = new StandInList();
@@ -67,6 +71,23 @@ namespace StandInEditor
 			key.SetValue("HelpFolder", Script.Directory + Path.DirectorySeparatorChar);
 			key.Close();
 			return app;
+		}
+
+		/// <summary>
+		/// The first string that BatchForm.guiLaunchHelp loads, its registry key, taken from the
+		/// script's code so that the installer's part and the script cannot differ.
+		/// </summary>
+		private static string ScriptHelpKey()
+		{
+			MethodInfo help = typeof(BatchForm).GetMethod("guiLaunchHelp", BindingFlags.Instance | BindingFlags.NonPublic);
+			byte[] il = help.GetMethodBody().GetILAsByteArray();
+			// ldstr is 0x72 and takes a string token, whose table byte is 0x70.
+			for (int i = 0; i + 4 < il.Length; i++)
+			{
+				if (il[i] == 0x72 && il[i + 4] == 0x70)
+					return help.Module.ResolveString(BitConverter.ToInt32(il, i + 1));
+			}
+			return null;
 		}
 
 		public int LocaleID
