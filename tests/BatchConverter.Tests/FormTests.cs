@@ -390,11 +390,22 @@ namespace BatchConverter.Tests
 			host.Start();
 			BatchJobLoader.SaveToFile(RawJob(), host.File("job.bj"));
 			host.Start("Job=" + host.File("job.bj"), "Run=true", song);
-			using (Dialogs dialogs = new Dialogs())
+			// The window shows while the job runs, so only what is still open after a long wait is
+			// closed here: a question, or a window that the run failed to close.
+			bool forced = false;
+			using (Timer guard = new Timer())
 			{
+				guard.Interval = 5000;
+				guard.Tick += delegate
+				{
+					forced = true;
+					foreach (Form open in new ArrayList(Application.OpenForms))
+						open.Close();
+				};
+				guard.Start();
 				Engine.StartGUI(Script.Application);
-				Assert.Equal(0, dialogs.Captions.Count);
 			}
+			Assert.False(forced);
 			Assert.True(File.Exists(host.File("out/song.raw")));
 			Assert.Contains("Batch Converter closed.", host.Output.ToString());
 		}
