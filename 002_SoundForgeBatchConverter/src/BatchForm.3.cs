@@ -607,8 +607,9 @@ namespace SoundForge.BatchConverter
 		{
 			FileRegion fr = (FileRegion)listViewFiles.Items[e.Item].Tag;
 			// Sets the edited label as the folder's extension pattern; a cancelled edit passes a
-			// null label.
-			fr.FileExt = e.Label;
+			// null label and keeps the pattern.
+			if (e.Label != null)
+				fr.FileExt = e.Label;
 		}
 
 		//
@@ -909,6 +910,7 @@ namespace SoundForge.BatchConverter
 			// The help folder comes from the registry; if the key or value is missing this throws.
 			RegistryKey regHelp  = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Sony Media Software\\Shared Information");
 			strHelpFile = regHelp.GetValue("HelpFolder").ToString();
+			regHelp.Close();
 			strHelpPath = strHelpFile + "BatchEngine";
 			// Non-English UI cultures open a help file with the three-letter language code after
 			// an underscore, e.g. BatchEngine_deu.chm.

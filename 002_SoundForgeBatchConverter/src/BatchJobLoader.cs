@@ -55,23 +55,30 @@ namespace SoundForge.BatchConverter
 
         public static bool SaveToFile(BatchJob job, string destFileName)
         {
-            // The existing file is deleted before serializing, so a failed save leaves no previous
-            // copy behind.
+            // The job is written to a file beside the destination first, and the existing file is
+            // replaced only when serializing succeeded, so a failed save keeps the previous copy.
             bool res = false;
-            //Delete file if exists
-            if (File.Exists(destFileName))
-                File.Delete(destFileName);
+            string tempFileName = destFileName + ".tmp";
             //Open file to write
             FileStream stm;
             // The constructor throws on failure and never returns null, and the stream is not
             // closed when serialization throws past XmlSerialize.
-            stm = new FileStream(destFileName, FileMode.Create);
+            stm = new FileStream(tempFileName, FileMode.Create);
             if (stm == null)
                 return false;
             //Serialize to stream
             res = XmlSerialize(stm, job);
             //Close stream
             stm.Close();
+            if (!res)
+            {
+                File.Delete(tempFileName);
+                return false;
+            }
+            //Delete file if exists
+            if (File.Exists(destFileName))
+                File.Delete(destFileName);
+            File.Move(tempFileName, destFileName);
             return res;
         }
 

@@ -524,9 +524,6 @@ public class Engine
 
                         string sz1 = String.Format(rm.GetString("bc.Engine.SaveFmt"), i + 1, p.OwnerNameText, rend.Extension);
 
-                        if (!Directory.Exists(szOutFolder))
-                            Directory.CreateDirectory(szOutFolder);
-
                         // This break ends every remaining render preset for this file, not just
                         // the current one.
                         if (rend.IsUpsell)
@@ -538,6 +535,10 @@ public class Engine
 
                         try
                         {
+                            // A folder that cannot be made fails this save like any other error.
+                            if (!Directory.Exists(szOutFolder))
+                                Directory.CreateDirectory(szOutFolder);
+
                             // Only when format, name and folder all follow the source is the open
                             // file saved in place. Any other case renders to a new path.
                             if (p.OwnerNameText == Rules.SameAsSource && p.OutFileAppend == Rules.SameAsSource && p.OutFolder == Rules.SameAsSource)

@@ -121,10 +121,10 @@ namespace SoundForge.BatchConverter
             /// </summary>
             public static string MergeKeywords(string szKeys1, string szKeys2)
             {
-                if (null == szKeys2 || szKeys2 == "")
-                    return szKeys1 != "" ? szKeys1 : null;
-                if (null == szKeys1 || szKeys1 == "")
-                    return szKeys2;
+                if (null == szKeys2)
+                    szKeys2 = "";
+                if (null == szKeys1)
+                    szKeys1 = "";
 
                 string[] aszKeys1 = szKeys1.Split(';');
                 string[] aszKeys2 = szKeys2.Split(';');

@@ -82,7 +82,7 @@ namespace SoundForge.BatchConverter
 
 		public byte[] PresetData
 		{
-			get { return presetBlob.Bytes;  }
+			get { if (null == presetBlob) return null; return presetBlob.Bytes;  }
 			set 
 			{ 
 				if (null == presetBlob)

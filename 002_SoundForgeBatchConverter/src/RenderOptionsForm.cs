@@ -940,10 +940,10 @@ namespace SoundForge.BatchConverter
 			// or class might change preset sent in
 			if (gPreset!=null)
 			{
-				string newPresetName = gPresetPrev.Name;
+				string newPresetName = (gPresetPrev != null) ? gPresetPrev.Name : null;
 	
 				// sometimes these are the same name but different bytes, so compare contents
-				if (!ArePresetstheSame(gPresetPrev,gPreset))
+				if (gPresetPrev == null || !ArePresetstheSame(gPresetPrev,gPreset))
 				{
 					newPresetName = gPreset.Name;
 					presetIn.PresetBlob = gPreset;

@@ -33,9 +33,9 @@ namespace SoundForge.BatchConverter
         public bool IsValidFileExtension(string filename)
         {
             filename = filename.ToLower();
-            // This is a substring match on the lowered extension. ".mp" would match because it
-            // occurs inside "*.mp1", and an empty extension gives 0, which counts as valid.
-            int inc = extInclude.IndexOf(Path.GetExtension(filename));
+            // The lowered extension must match a whole "*.ext" entry of the list, so ".mp" or a
+            // file with no extension is not valid.
+            int inc = (extInclude + ";").IndexOf("*" + Path.GetExtension(filename) + ";");
             return (inc >=0 );
         }
 

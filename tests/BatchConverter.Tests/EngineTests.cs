@@ -144,19 +144,25 @@ namespace BatchConverter.Tests
 		}
 
 		[Fact]
-		public void An_output_that_would_be_the_source_or_needs_an_upsell_format_is_not_written()
+		public void An_output_that_would_be_the_source_needs_an_upsell_format_or_has_no_folder_is_not_written()
 		{
 			string song = host.Wav("song.wav", 4000);
+			File.WriteAllText(host.File("notafolder"), "");
 			host.Start();
 			byte[] before = File.ReadAllBytes(song);
 			BatchJob job = new BatchJob();
 			job.RenderList.Add(Output(null, null, null, host.Dir));
+			job.RenderList.Add(Output("Raw", "Default Template", null, host.File("notafolder/out")));
 			job.RenderList.Add(Output("MP3", "Default Template", null, null));
 
 			engine.Run(job, Files(song));
 
 			Assert.Contains("song.wav|The output file is the source file.|Failed|" + song, Steps());
-			Assert.Contains("song.wav|Save 2: MP3 (.mp3): MP3 is not available|Failed|" + host.File("song.mp3"), Steps());
+			Assert.Contains("song.wav|Save failed: ", Steps());
+			Assert.Contains("|Failed|" + host.File("notafolder/out/song.raw"), Steps());
+			Assert.Contains("Close " + song + ": Discard", host.Output.ToString());
+			Assert.Equal(ForgeErrorMode.ForgeErrorDIALOG, Script.Forge.ErrorMode);
+			Assert.Contains("song.wav|Save 3: MP3 (.mp3): MP3 is not available|Failed|" + host.File("song.mp3"), Steps());
 			Assert.False(File.Exists(host.File("song.mp3")));
 			Assert.DoesNotContain("RenderAs", host.Output.ToString());
 			Assert.Equal(before, File.ReadAllBytes(song));

@@ -92,6 +92,9 @@ namespace BatchConverter.Tests
 			Gui.Call(list, "OnKeyDown", new KeyEventArgs(Keys.F2));
 			Gui.Call(list, "OnAfterLabelEdit", new LabelEditEventArgs(1, "*.wav"));
 			Assert.Equal("*.wav", FileList()[1].FileExt);
+			// Escape cancels the edit with no label, and the pattern stays.
+			Gui.Call(list, "OnAfterLabelEdit", new LabelEditEventArgs(1));
+			Assert.Equal("*.wav", FileList()[1].FileExt);
 
 			// A dropped file is checked against the rules; anything else is taken as a folder.
 			DataObject drop = new DataObject(DataFormats.FileDrop, new string[] { song, host.File("notes.txt"), host.File("more") });

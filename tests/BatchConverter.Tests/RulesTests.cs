@@ -37,6 +37,8 @@ namespace BatchConverter.Tests
 			Assert.True(r.IsValidFileExtension("/music/song.wav"));
 			Assert.True(r.IsValidFileExtension("/music/SONG.AIFF"));
 			Assert.False(r.IsValidFileExtension("/music/notes.txt"));
+			Assert.False(r.IsValidFileExtension("/music/README"));
+			Assert.False(r.IsValidFileExtension("/music/song.mp"));
 			Assert.True(r.NoCustomTemplate("VOX"));
 			Assert.False(r.NoCustomTemplate("wav"));
 		}
@@ -146,6 +148,8 @@ namespace BatchConverter.Tests
 			same.OutFolder = "/out";
 			same.OutPreserveSubfolders = true;
 			job.RenderList.Add(same);
+			// An effect with no preset chosen yet has no data to write.
+			job.ProcessList.Add(new Preset());
 			Assert.True(job.HasChanged);
 
 			MemoryStream stm = new MemoryStream();
@@ -166,6 +170,24 @@ namespace BatchConverter.Tests
 			Assert.Equal("/out", p.OutFolder);
 			Assert.True(p.OutPreserveSubfolders);
 			Assert.False(p.LoadFailure);
+		}
+
+		[Fact]
+		public void Saving_over_a_job_file_keeps_the_old_file_when_the_job_cannot_be_written()
+		{
+			new Rules();
+			string file = Path.Combine(Path.GetTempPath(), "bc-" + Guid.NewGuid().ToString("N") + ".bj");
+			BatchJob job = new BatchJob();
+			job.MetadataSet.Title = new Metadata.MetaItem("Old", true);
+			Assert.True(BatchJobLoader.SaveToFile(job, file));
+
+			// A title cut in the middle of an emoji cannot be written as XML.
+			job.MetadataSet.Title = new Metadata.MetaItem("New \uD83C", true);
+			Assert.False(BatchJobLoader.SaveToFile(job, file));
+
+			Assert.Equal("Old", BatchJobLoader.LoadFromFile(file).MetadataSet.Title.Text);
+			Assert.False(File.Exists(file + ".tmp"));
+			File.Delete(file);
 		}
 
 		[Fact]
