@@ -2,8 +2,7 @@ namespace SoundForge.BatchConverter {
     
     
     /// <summary>
-    /// This class is an extension of the originally generated partial class "BatchForm".
-    /// The class is reopened and extended.
+    /// BatchForm's designer code, continued: the Metadata tab.
     /// </summary>
     public partial class BatchForm : System.Windows.Forms.Form {
         private void InitializeComponentPart2() {

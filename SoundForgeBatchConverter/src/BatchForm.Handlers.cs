@@ -52,9 +52,9 @@ namespace SoundForge.BatchConverter
 		{
 			if ( 0 < openFile.FileNames.Length )
 			{
-				// Selection (0, -1) is used for whole files here and when adding folders and
-				// dropped items.
-				SfAudioSelection asel = new SfAudioSelection(0, -1);
+				// The whole-file selection is used here and when adding folders and dropped
+				// items.
+				SfAudioSelection asel = SfAudioSelection.All;
 				foreach  (string s in openFile.FileNames)
 				{
 					// Files whose extension the rules reject are dropped silently, without any
@@ -229,7 +229,7 @@ namespace SoundForge.BatchConverter
 		/// Returns true when it is fine to drop the current job: no changes, the user chose No, or
 		/// the save succeeded. Cancel or a failed save returns false.
 		/// </summary>
-		private bool guiCheckDummySave()
+		private bool guiCheckSaveChanges()
 		{
 			if (!bj.HasChanged)
 				return true;
@@ -347,7 +347,7 @@ namespace SoundForge.BatchConverter
 				lblTotal.Text = ""; // Doesn't get initialized until Engine is called
 				listViewStatus.Items.Clear();
 				tabMain.SelectedTab = tabPgStatus;
-				string foo = statusBarMain.Text;
+				string strOldStatus = statusBarMain.Text;
 				statusBarMain.Text = rm.GetString("bc.Run.ProcessBatch");
 				progressBarStatus.Enabled = true;
 				progressBarStatus.Value = 0;
@@ -356,7 +356,7 @@ namespace SoundForge.BatchConverter
 				// Runs on the UI thread; the engine's status events and Cancel button update the
 				// form while this call is in progress.
 				engine.Run(bj, fileList);
-				statusBarMain.Text = foo;
+				statusBarMain.Text = strOldStatus;
 				// Cancel is read before Clear so the right final message is shown.
 				if ( engine.Cancel )
 					lblStatus.Text = rm.GetString("bc.Run.BatchCancelled");
@@ -511,7 +511,7 @@ namespace SoundForge.BatchConverter
 			{
 				if (chooseFolder.SelectedPath != "")
 				{
-					SfAudioSelection asel = new SfAudioSelection(0, -1);
+					SfAudioSelection asel = SfAudioSelection.All;
 					String s =  chooseFolder.SelectedPath;
 					FileRegion fregion = new FileRegion(s, asel); 
 					fregion.IsFolder = true;
@@ -539,7 +539,7 @@ namespace SoundForge.BatchConverter
 			// not checked against the extension rules.
 			foreach (string s in a)
 			{
-				SfAudioSelection asel = new SfAudioSelection(0, -1);
+				SfAudioSelection asel = SfAudioSelection.All;
 				if (File.Exists(s))
 				{
 					if (batchRules.IsValidFileExtension(s))
@@ -567,7 +567,7 @@ namespace SoundForge.BatchConverter
 		private void BatchForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			// Closing stops if the user cancels the save prompt or the save fails.
-			if (!guiCheckDummySave())
+			if (!guiCheckSaveChanges())
 				e.Cancel = true;
 		}
 
@@ -648,13 +648,13 @@ namespace SoundForge.BatchConverter
 				Preset p = (Preset)listViewEffects.SelectedItems[0].Tag;
 				int iOrdinal = bj.ProcessList.IndexOf(p);
 				string strName = bj.ProcessList[iOrdinal].OwnerNameText;
-				ISfGenericPreset giveMePreset = bj.ProcessList[iOrdinal].PresetBlob;
+				ISfGenericPreset gPsetOld = bj.ProcessList[iOrdinal].PresetBlob;
 				// Presets that failed to load are not passed back to the effect's dialog.
 				if ( ! p.LoadFailure )
 				{
-					ISfGenericPreset gPset = guiChoosePreset(strName, giveMePreset);
+					ISfGenericPreset gPset = guiChoosePreset(strName, gPsetOld);
 					// The job is only marked changed when a different preset came back.
-					if ((null != gPset) && (giveMePreset != gPset))
+					if ((null != gPset) && (gPsetOld != gPset))
 					{
 						bj.ProcessList[iOrdinal].PresetBlob = gPset;
 						bj.ProcessList.HasChanged = true;
@@ -731,8 +731,7 @@ namespace SoundForge.BatchConverter
 				{
 					// Effects without settings get an unnamed placeholder preset, which shows as
 					// "cannot change" in the effect list.
-					SfGenericPreset dum = new SfGenericPreset("", gEffect);
-					gPreset = dum;
+					gPreset = new SfGenericPreset("", gEffect);
 				}
 				else
 					gPreset = (ISfGenericPreset)gPresetIn;
@@ -792,7 +791,7 @@ namespace SoundForge.BatchConverter
 				// selection.
 				if ( (bRegions == false) && (bMarkers == false ) )
 				{
-					FileRegion fregion = new FileRegion(soundFile.Filename, new SfAudioSelection(0, -1), true);
+					FileRegion fregion = new FileRegion(soundFile.Filename, SfAudioSelection.All, true);
 					fileList.Add(fregion);
 				} 
 				else 
@@ -874,17 +873,17 @@ namespace SoundForge.BatchConverter
 			guiRunBatchJob(false);
 		}
 
-		private void bjStatus_StatusEvent(object sender, Engine.StatusEventArgs se)
+		private void engine_StatusEvent(object sender, Engine.StatusEventArgs se)
 		{
 			guiUpdateStatusList(se);
 		}
 
-		private void bjStatus_TotalEvent(object sender, Engine.TotalEventArgs se)
+		private void engine_TotalEvent(object sender, Engine.TotalEventArgs se)
 		{
 			guiUpdateTotals(se);
 		}
 
-		private void bjStatus_ProgressEvent(object sender, Engine.ProgressEventArgs se)
+		private void engine_ProgressEvent(object sender, Engine.ProgressEventArgs se)
 		{
 			guiUpdateStatus(se.dPercentDone, se.strTask);
 		}
@@ -930,11 +929,11 @@ namespace SoundForge.BatchConverter
 		private void toolBar_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
 		{
 			if (e.Button == toolNew)
-				if (guiCheckDummySave())
+				if (guiCheckSaveChanges())
 					guiNewBatchJob();
 
 			if (e.Button == toolOpen)
-				if (guiCheckDummySave())
+				if (guiCheckSaveChanges())
 					guiOpenBatchJob();
 
 			if (e.Button == toolSave)

@@ -167,9 +167,9 @@ namespace SoundForge.BatchConverter
 
             // Handlers are attached once per form instance and are not detached in Dispose, so the
             // engine keeps a reference to this form while the engine lives.
-            engine.StatusEvent += new Engine.StatusEventHandler(bjStatus_StatusEvent);
-            engine.TotalEvent += new Engine.TotalEventHandler(bjStatus_TotalEvent);
-            engine.ProgressEvent += new Engine.ProgressEventHandler(bjStatus_ProgressEvent);
+            engine.StatusEvent += new Engine.StatusEventHandler(engine_StatusEvent);
+            engine.TotalEvent += new Engine.TotalEventHandler(engine_TotalEvent);
+            engine.ProgressEvent += new Engine.ProgressEventHandler(engine_ProgressEvent);
 
             // Sorting the names before adding them lets the combo box show them alphabetically
             // without relying on its own Sorted setting.

@@ -200,7 +200,7 @@ public class Engine
 
 				if (fClearErrorState)
 				{
-					string strErrorReport = Script.Forge.GetErrorReport(hr, true);
+					Script.Forge.GetErrorReport(hr, true);
 				}
 
 				if (null != strMsg && "" != strMsg)
@@ -400,7 +400,7 @@ public class Engine
                 // First we do all the processing
                 for (int i=0; i<bj.ProcessList.Count; i++)
                 {
-                    Preset p = (Preset)bj.ProcessList[i];
+                    Preset p = bj.ProcessList[i];
 
                     string sz = string.Format(rm.GetString("bc.Engine.ProcessFmt"), i+1, p.OwnerNameText);
                     try
@@ -415,9 +415,9 @@ public class Engine
                         status = host.WaitWithProgress(new SfProgressCallback(ProgressCallback));
                         SendStatus(strStepFileName, "", sz, GetStatusString(status));
                     }
-                    catch (Exception sz2)
+                    catch (Exception eProcess)
                     {
-                        string szErr = GetFriendlyErr(sz2, true);
+                        string szErr = GetFriendlyErr(eProcess, true);
                         szErr = String.Format(rm.GetString("bc.Engine.ProcessFailedFmt"), i + 1, p.OwnerNameText, szErr);
                         SendStatus(strStepFileName, "", szErr, rm.GetString("bc.Failed"));
                         status = SfStatus.Error;
@@ -457,7 +457,7 @@ public class Engine
                     // Then we save it
                     for (int i=0; i<bj.RenderList.Count; i++)
                     {
-                        Preset p = (Preset)bj.RenderList[i];
+                        Preset p = bj.RenderList[i];
                         string szOutFolder;
         
                         // When preserving subfolders, the source folder minus its drive letter, or
@@ -509,9 +509,8 @@ public class Engine
                             strSave = Path.Combine(szOutFolder, szOutputFile);
                         else
                         {
-                            string strTemp = p.OutFileAppend;
                             strSave = Path.Combine(szOutFolder, szOutputFile);
-                            strSave += strTemp;
+                            strSave += p.OutFileAppend;
                         }
 
                         ISfRenderer rend;

@@ -203,14 +203,14 @@ namespace SoundForge.BatchConverter
         /// Combines the summary info to an SfSummaryInfo that you can assign back
         /// to the SoundForge.FileHost
         /// </summary>
-        /// <param name="summyIn">Current summary or presets you want to base upon the destination</param>
+        /// <param name="summaryIn">Current summary or presets you want to base upon the destination</param>
         /// <returns>SfSummaryInfo to set to a host</returns>
-        public SfSummaryInfo GetSummaryInfo(ISfFileSummaryInfo summyIn)
+        public SfSummaryInfo GetSummaryInfo(ISfFileSummaryInfo summaryIn)
         {
             // Resets changeCount, which then counts the fields written during this call only.
             changeCount = 0;
-            SfSummaryInfo summyOut = new SfSummaryInfo();
-            summyOut.SetFrom(summyIn);
+            SfSummaryInfo summaryOut = new SfSummaryInfo();
+            summaryOut.SetFrom(summaryIn);
 
             foreach (uint fcc in list.Keys) 
             {
@@ -227,16 +227,16 @@ namespace SoundForge.BatchConverter
                     && !newData.Force)  
                 {
                     changeCount++;
-                    summyOut[fcc] = MergeKeywords(summyOut[fcc], newData.Text);
+                    summaryOut[fcc] = MergeKeywords(summaryOut[fcc], newData.Text);
                 }
-                else if (newData.Force || null == summyOut[fcc])
+                else if (newData.Force || null == summaryOut[fcc])
                 {
                     changeCount++;
-                    summyOut[fcc] = (("" != newData.Text) ? newData.Text : null);
+                    summaryOut[fcc] = (("" != newData.Text) ? newData.Text : null);
                 }
             }
 
-            return summyOut;
+            return summaryOut;
                 
         }
     }

@@ -883,7 +883,7 @@ namespace SoundForge.BatchConverter
 				comboBoxTemplates.SelectedItem = text;
 		}
 
-		private void guiChangeRenderPresetbyItem()
+		private void guiChangeRenderPresetByItem()
 		{
 			RenderWrapper pRender = (RenderWrapper)comboBoxRenderers.SelectedItem;
 			if(pRender==null)
@@ -904,7 +904,7 @@ namespace SoundForge.BatchConverter
 		/// Compares presets by their bytes. When both have no bytes, the names decide. When only
 		/// one has bytes, they differ.
 		/// </summary>
-		private bool ArePresetstheSame(ISfGenericPreset p1, ISfGenericPreset p2)
+		private bool ArePresetsTheSame(ISfGenericPreset p1, ISfGenericPreset p2)
 		{
 			byte[] b1 = p1.Bytes;
 			byte[] b2 = p2.Bytes;
@@ -926,7 +926,7 @@ namespace SoundForge.BatchConverter
 			}
 		}
 
-		private void guiChangeRenderPresetbyDialog()
+		private void guiChangeRenderPresetByDialog()
 		{
 			RenderWrapper pRender = (RenderWrapper)comboBoxRenderers.SelectedItem;
 			ISfRenderer rend = pRender.RenderObject;
@@ -943,7 +943,7 @@ namespace SoundForge.BatchConverter
 				string newPresetName = (gPresetPrev != null) ? gPresetPrev.Name : null;
 	
 				// sometimes these are the same name but different bytes, so compare contents
-				if (gPresetPrev == null || !ArePresetstheSame(gPresetPrev,gPreset))
+				if (gPresetPrev == null || !ArePresetsTheSame(gPresetPrev,gPreset))
 				{
 					newPresetName = gPreset.Name;
 					presetIn.PresetBlob = gPreset;
@@ -976,12 +976,12 @@ namespace SoundForge.BatchConverter
 
 		private void btnChangePreset_Click(object sender, System.EventArgs e)
 		{
-			guiChangeRenderPresetbyDialog();
+			guiChangeRenderPresetByDialog();
 		}
 
 		private void comboBoxRenderers_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
-			guiChangeRenderPresetbyItem();
+			guiChangeRenderPresetByItem();
 		}
 
 		private void btnCancel_Click(object sender, System.EventArgs e)
@@ -1088,7 +1088,7 @@ namespace SoundForge.BatchConverter
 				if (gPresetLast!=null)
 					presetIn.PresetBlob = gPresetLast;
 				else
-					guiChangeRenderPresetbyItem();
+					guiChangeRenderPresetByItem();
 			}
 		}
 

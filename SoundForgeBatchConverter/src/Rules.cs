@@ -13,7 +13,7 @@ namespace SoundForge.BatchConverter
         /// Static, so every construction of Rules replaces the value seen through SameAsSource by
         /// all callers.
         /// </summary>
-        private static string same;
+        private static string sameAsSource;
         private string rendNoCustom;
 
         public string EffectsIgnore 
@@ -54,7 +54,7 @@ namespace SoundForge.BatchConverter
 
         public static string SameAsSource
         {
-            get { return same;}
+            get { return sameAsSource;}
         }
 
         public Rules()
@@ -67,7 +67,7 @@ namespace SoundForge.BatchConverter
 
             // TaskList compares task fields against this resource text, so the saved job and the
             // resources must agree on it.
-            same = resMgr.GetString("bc.Rules.SameAsSource");
+            sameAsSource = resMgr.GetString("bc.Rules.SameAsSource");
         }
     }
 }
